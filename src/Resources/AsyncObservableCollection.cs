@@ -1,0 +1,32 @@
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Threading;
+
+namespace selvovel.Resources
+{
+    /// <summary>
+    /// ObservableCollection that raises its change events on the thread that created it,
+    /// so that items may be added from the communication thread.
+    /// </summary>
+    public class AsyncObservableCollection<T> : ObservableCollection<T>
+    {
+        private readonly SynchronizationContext _context = SynchronizationContext.Current;
+
+        protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
+        {
+            if (_context == null || SynchronizationContext.Current == _context)
+                base.OnCollectionChanged(e);
+            else
+                _context.Send(_ => base.OnCollectionChanged(e), null);
+        }
+
+        protected override void OnPropertyChanged(PropertyChangedEventArgs e)
+        {
+            if (_context == null || SynchronizationContext.Current == _context)
+                base.OnPropertyChanged(e);
+            else
+                _context.Send(_ => base.OnPropertyChanged(e), null);
+        }
+    }
+}

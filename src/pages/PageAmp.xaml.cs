@@ -14,6 +14,12 @@ namespace selvovel.pages {
     /// </summary>
     public partial class PageAmp : Page {
         /// <summary>
+        /// Toggles the page height (F2)
+        /// </summary>
+        public static RoutedUICommand AppendPage = new RoutedUICommand("AppendPage", "AppendPage", typeof(PageAmp),
+            new InputGestureCollection { new KeyGesture(Key.F2) });
+
+        /// <summary>
         /// Builds the page and wires every input box to a property of MainWindow.ls through a
         /// binding that carries a range rule. Most ranges come from FrequencyToBurst.xml, so that
         /// file must exist in the working directory and be readable, or the constructor throws and
@@ -374,7 +380,7 @@ namespace selvovel.pages {
 
         }
         private void btnRst_Click(object sender, RoutedEventArgs e) {
-
+            MainWindow.ls.SetRst = true;
         }
         //设定FPS
         private void BtnFpsW_Click(object sender, RoutedEventArgs e) {
@@ -522,8 +528,8 @@ namespace selvovel.pages {
         }
 
         private void BtnAmpPwrModeW_Click(object sender, RoutedEventArgs e) {
-            // No mode value is written from cmbPwrModeW here, so the request uses whatever
-            // AmpPwrModeW already holds.
+            // The selected index is used directly as the mode code, as in BtnCpldModeW_Click.
+            MainWindow.ls.AmpPwrModeW = (UInt16)this.cmbPwrModeW.SelectedIndex;
             MainWindow.ls.SetAmpPwrMode = true;
         }
 

@@ -1912,12 +1912,18 @@ namespace selvovel
 
         public void OpenParam()
         {
+            this.PwdInter = "seed123";
+            this.PwdAClinet = "a123456";
+            this.PwdUpg = "upg123";
+            this.PwdMove = "huandian";
+            this.PwdZero = "qingling";
+            this.PwdSeedR = "MibeRen868";
             try
             {
                 XDocument bigenne = XDocument.Load("./config.xml");
                 XElement Testbug = bigenne.Root;
 
-                XElement ResultPath = Testbug.Element("miberen");
+                XElement ResultPath = Testbug.Element("laser");
 
                 this.PwdEng = (string)ResultPath.Element("eng");
                 this.PwdSu = (string)ResultPath.Element("su");
@@ -1926,12 +1932,6 @@ namespace selvovel
             {
                 this.PwdEng = "123456";
                 this.PwdSu = "345678";
-                this.PwdInter = "seed123";
-                this.PwdAClinet = "a123456";
-                this.PwdUpg = "upg123";
-                this.PwdMove = "huandian";
-                this.PwdZero = "qingling";
-                this.PwdSeedR = "MibeRen868";
                
             }
 

@@ -70,7 +70,7 @@ namespace selvovel.pages {
             List<int> aMaxLst = new List<int>();
             // Each Range node needs both "min" and "max" attributes as integers. There must be at
             // least 16 nodes, or the unguarded indexing below throws. Indexes 11 to 17 sit inside
-            // the try block and fail quietly instead.
+            // the try block, whose error is shown in a message box instead.
             foreach (XmlNode xnn_ in xn_) {
                 aMinLst.Add(Convert.ToInt32(xnn_.Attributes["min"].Value));
                 aMaxLst.Add(Convert.ToInt32(xnn_.Attributes["max"].Value));
@@ -277,7 +277,8 @@ namespace selvovel.pages {
                 this.txtPulWCol.SetBinding(TextBox.TextProperty, nBindPulseWidthCol);
                 this.txtPulWCol.ToolTip = "范围是" + aMinLst[17].ToString() + "到" + aMaxLst[17].ToString();
 
-            } catch (Exception) {
+            } catch (Exception ex) {
+                MessageBox.Show(ex.Message, "FrequencyToBurst.xml");
             }
         }
 
@@ -418,7 +419,7 @@ namespace selvovel.pages {
         private void BtnMotorZero_Click(object sender, RoutedEventArgs e) {
 
             // Homing always requires a fresh login unless the user level is already ulZero. At
-            // ulZero, the click does nothing.
+            // ulZero, the login is skipped.
             if (MainWindow.ls.UserLevel != UsrLvl.ulZero) {
 
                 //登录
@@ -428,16 +429,16 @@ namespace selvovel.pages {
                 // The login dialog blocks, and the level it leaves on MainWindow.ls decides what
                 // follows.
                 dlg.ShowDialog();
+            }
 
-                if (MainWindow.ls.UserLevel == UsrLvl.ulZero) {
-                    if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
-                        // The homing request is raised only when the login gives ulZero and the
-                        // motor is idle. The level is then lowered to ulMove, so every further
-                        // homing needs a new login. If the motor was busy, the level stays at
-                        // ulZero and the next click does nothing.
-                        MainWindow.ls.BAmpMotorZero = true;
-                        MainWindow.ls.UserLevel = UsrLvl.ulMove;
-                    }
+            if (MainWindow.ls.UserLevel == UsrLvl.ulZero) {
+                if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+                    // The homing request is raised only when the level is ulZero and the
+                    // motor is idle. The level is then lowered to ulMove, so every further
+                    // homing needs a new login. If the motor was busy, the level stays at
+                    // ulZero and the next click raises the request without a new login.
+                    MainWindow.ls.BAmpMotorZero = true;
+                    MainWindow.ls.UserLevel = UsrLvl.ulMove;
                 }
             }
         }

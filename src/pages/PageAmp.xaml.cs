@@ -135,12 +135,12 @@ namespace selvovel.pages {
             this.txtIdi7SetW.SetBinding(TextBox.TextProperty, nBindIdi7Lowermin);
 
             //TEV
-            InputRangeRuleF nIdi1LowerMax = new InputRangeRuleF() { Min = 10, Max = 60 };
-            Binding nBindIdi1LowerMax = new Binding(nameof(MainWindow.ls.AmpTevMaxW));
-            nBindIdi1LowerMax.Source = MainWindow.ls;
-            nBindIdi1LowerMax.UpdateSourceTrigger = UpdateSourceTrigger.LostFocus;
-            nBindIdi1LowerMax.ValidationRules.Add(nIdi1LowerMax);
-            this.txtTevMaxW.SetBinding(TextBox.TextProperty, nBindIdi1LowerMax);
+            InputRangeRuleF nTevLowerMax = new InputRangeRuleF() { Min = 10, Max = 60 };
+            Binding nBindTevLowerMax = new Binding(nameof(MainWindow.ls.AmpTevMaxW));
+            nBindTevLowerMax.Source = MainWindow.ls;
+            nBindTevLowerMax.UpdateSourceTrigger = UpdateSourceTrigger.LostFocus;
+            nBindTevLowerMax.ValidationRules.Add(nTevLowerMax);
+            this.txtTevMaxW.SetBinding(TextBox.TextProperty, nBindTevLowerMax);
             //温度
             InputRangeRuleF nTk1LowerMax = new InputRangeRuleF() { Min = aMinLst[9], Max = aMaxLst[9] };
             Binding nBindTk1LowerMax = new Binding(nameof(MainWindow.ls.AmpTk1MaxW));
@@ -178,7 +178,7 @@ namespace selvovel.pages {
             nBindTla1LowerMax.ValidationRules.Add(nTla1LowerMax);
             this.txtTlaMaxW.SetBinding(TextBox.TextProperty, nBindTla1LowerMax);
             //TLD
-            InputRangeRuleF nIdi2LowerMax = new InputRangeRuleF() { Min = 15, Max = 60 };
+            InputRangeRuleF nTldLowerMax = new InputRangeRuleF() { Min = 15, Max = 60 };
             TextBox[] txtTLDs = new TextBox[] {
                 txtTld1MaxW,txtTld2MaxW,txtTld3MaxW,txtTld4MaxW,
                 txtTld5MaxW,txtTld6MaxW,txtTld7MaxW
@@ -189,11 +189,11 @@ namespace selvovel.pages {
             // time.
             for (int i = 1; i < 8; i++) {
                 string strBind = string.Format("AmpTld{0:D}MaxW", i);
-                Binding nBindIdi2LowerMax = new Binding(strBind);
-                nBindIdi2LowerMax.Source = MainWindow.ls;
-                nBindIdi2LowerMax.UpdateSourceTrigger = UpdateSourceTrigger.LostFocus;
-                nBindIdi2LowerMax.ValidationRules.Add(nIdi2LowerMax);
-                txtTLDs[i - 1].SetBinding(TextBox.TextProperty, nBindIdi2LowerMax);
+                Binding nBindTldLowerMax = new Binding(strBind);
+                nBindTldLowerMax.Source = MainWindow.ls;
+                nBindTldLowerMax.UpdateSourceTrigger = UpdateSourceTrigger.LostFocus;
+                nBindTldLowerMax.ValidationRules.Add(nTldLowerMax);
+                txtTLDs[i - 1].SetBinding(TextBox.TextProperty, nBindTldLowerMax);
             }
 
 
@@ -203,11 +203,11 @@ namespace selvovel.pages {
             };
             for (int i = 1; i < 8; i++) {
                 string strBind = string.Format("AmpTld{0:D}MinW", i);
-                Binding nBindTLDMconmin = new Binding(strBind);
-                nBindTLDMconmin.Source = MainWindow.ls;
-                nBindTLDMconmin.UpdateSourceTrigger = UpdateSourceTrigger.LostFocus;
-                nBindTLDMconmin.ValidationRules.Add(nIdi2LowerMax);
-                txtTLDMins[i - 1].SetBinding(TextBox.TextProperty, nBindTLDMconmin);
+                Binding nBindTldLowerMin = new Binding(strBind);
+                nBindTldLowerMin.Source = MainWindow.ls;
+                nBindTldLowerMin.UpdateSourceTrigger = UpdateSourceTrigger.LostFocus;
+                nBindTldLowerMin.ValidationRules.Add(nTldLowerMax);
+                txtTLDMins[i - 1].SetBinding(TextBox.TextProperty, nBindTldLowerMin);
             }
 
 

@@ -41,7 +41,7 @@ namespace selvovel.pages {
             XmlDocument xd = new XmlDocument();
             xd.Load("FrequencyToBurst.xml");
             string strxPath_;
-            strxPath_ = string.Format("/FreqToBur/LimitRange/AMP/Enable");
+            strxPath_ = "/FreqToBur/LimitRange/AMP/Enable";
             XmlNodeList xn_ = xd.SelectNodes(strxPath_);
             List<UInt32> ulst = new List<uint>();
             foreach (XmlNode xnn_ in xn_) {
@@ -58,7 +58,7 @@ namespace selvovel.pages {
 
 
             //读取xml中limitRange数据
-            strxPath_ = string.Format("/FreqToBur/LimitRange/AMP/Range");
+            strxPath_ = "/FreqToBur/LimitRange/AMP/Range";
             // Range nodes are taken in document order, and their position is the only thing tying
             // them to a control. Index 0 is unused on this page, 1 is the RF level, 2 to 8 are
             // Idi1 to Idi7, 9 and 10 are Tk1 and Tk2, 11 to 13 are motor time, columns and dots,
@@ -403,14 +403,14 @@ namespace selvovel.pages {
         private void BtnMoveF_Click(object sender, RoutedEventArgs e) {
             // Motion requests are raised only when the motion state is idle. Clicks made while a
             // move is in progress are dropped, not queued.
-            if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+            if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                 MainWindow.ls.BAmpMoveF = true;
             }
         }
 
         //MoveB
         private void BtnMoveB_Click(object sender, RoutedEventArgs e) {
-            if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+            if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                 MainWindow.ls.BAmpMoveB = true;
             }
         }
@@ -432,7 +432,7 @@ namespace selvovel.pages {
             }
 
             if (MainWindow.ls.UserLevel == UsrLvl.ulZero) {
-                if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+                if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                     // The homing request is raised only when the level is ulZero and the
                     // motor is idle. The level is then lowered to ulMove, so every further
                     // homing needs a new login. If the motor was busy, the level stays at
@@ -445,14 +445,14 @@ namespace selvovel.pages {
 
         //MicroMoveF
         private void BtnMicroMoveSetP_Click(object sender, RoutedEventArgs e) {
-            if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+            if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                 MainWindow.ls.BAmpMicroMoveF = true;
             }
         }
 
         //MicroMoveB
         private void BtnMicroMoveSetN_Click(object sender, RoutedEventArgs e) {
-            if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+            if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                 MainWindow.ls.BAmpMicroMoveB = true;
             }
         }
@@ -600,25 +600,25 @@ namespace selvovel.pages {
             => MainWindow.ls.SetMotorTime = true;
 
         private void BtnMoveColF_Click(object sender, RoutedEventArgs e) {
-            if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+            if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                 MainWindow.ls.BMoveColF = true;
             }
         }
 
         private void BtnMoveColB_Click(object sender, RoutedEventArgs e) {
-            if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+            if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                 MainWindow.ls.BMoveColB = true;
             }
         }
 
         private void BtnMicroMoveSetColP_Click(object sender, RoutedEventArgs e) {
-            if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+            if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                 MainWindow.ls.BMicroMoveColF = true;
             }
         }
 
         private void BtnMicroMoveSetColN_Click(object sender, RoutedEventArgs e) {
-            if ((MainWindow.m_muSet == MoveUpdate.muIdle)) {
+            if (MainWindow.m_muSet == MoveUpdate.muIdle) {
                 MainWindow.ls.BMicroMoveColB = true;
             }
         }

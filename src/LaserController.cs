@@ -1897,17 +1897,16 @@ namespace selvovel
         
         public void SaveParam()
         {
-            XDocument sncfg = new XDocument();
-            XElement xelement = new XElement("miberen");
-            xelement.SetElementValue("ver", "1.0.18.803");
+            XElement root = new XElement("miberen");
+            root.SetElementValue("ver", "1.0.18.803");
 
-            XElement ResultPath = new XElement("laser");
+            XElement laser = new XElement("laser");
 
-            ResultPath.SetElementValue("eng", this.PwdEng);
-            ResultPath.SetElementValue("su", this.PwdSu);
+            laser.SetElementValue("eng", this.PwdEng);
+            laser.SetElementValue("su", this.PwdSu);
 
-            xelement.Add(ResultPath);
-            xelement.Save("./config.xml");
+            root.Add(laser);
+            root.Save("./config.xml");
         }
 
         public void OpenParam()
@@ -1920,13 +1919,13 @@ namespace selvovel
             this.PwdSeedR = "MibeRen868";
             try
             {
-                XDocument bigenne = XDocument.Load("./config.xml");
-                XElement Testbug = bigenne.Root;
+                XDocument config = XDocument.Load("./config.xml");
+                XElement root = config.Root;
 
-                XElement ResultPath = Testbug.Element("laser");
+                XElement laser = root.Element("laser");
 
-                this.PwdEng = (string)ResultPath.Element("eng");
-                this.PwdSu = (string)ResultPath.Element("su");
+                this.PwdEng = (string)laser.Element("eng");
+                this.PwdSu = (string)laser.Element("su");
             }
             catch
             {

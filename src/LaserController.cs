@@ -229,7 +229,7 @@ namespace selvovel
         private Single _fAmpTld5MinW;
         private Single _fAmpTld6MinW;
         private Single _fAmpTld7MinW;
-        private string _fUtctime;
+        private string _sUtctime;
         private Single _flowrateV;
         private Single _fAmpIdi1;
         private Single _fAmpIdi2;
@@ -308,7 +308,7 @@ namespace selvovel
         private bool _bAmpPwr;
         private bool _bAmpPwrW;
         private bool _bPowerS;
-        private UInt16 _bPowerBT;
+        private UInt16 _uPowerBT;
         private bool _bAmpDeviceMode;
         private bool _bAmpDeviceModeW;
         private Single _fAmpMotorRead;
@@ -319,11 +319,11 @@ namespace selvovel
         private UInt16 _uAmpPwrModeW;
         private UInt16 _uAmpGateModeW;
         private UInt16 _uAmpGateMode;
-        private Single _uAmpRfLevel;
-        private Single _uAmpRfLevelW;
+        private Single _fAmpRfLevel;
+        private Single _fAmpRfLevelW;
         private Single _fAmpFreq;
         private Single _fAmpFreqW;
-        private string _uAmpCpldModeStr;
+        private string _sAmpCpldModeStr;
         private Single _fAmpPowerCardinal;
         private Single _fAmpPowerCardinalW;
         private Single _Power;
@@ -500,7 +500,7 @@ namespace selvovel
         public bool SetTld1SetW = false;
 
         public bool SetReadErrorMemory = false;
-        private UInt16 _bparam1err = 1;
+        private UInt16 _uParam1Err = 1;
         // FrmMain Section Start
         string _strPowerRatioType = "1064";
 
@@ -832,8 +832,8 @@ namespace selvovel
         }
         public UInt16 Param1Err
         {
-            get => _bparam1err;
-            set => SetProperty(ref _bparam1err, value);
+            get => _uParam1Err;
+            set => SetProperty(ref _uParam1Err, value);
         }
         public Single AlarmTime
         {
@@ -2290,8 +2290,8 @@ namespace selvovel
         }
         public String Utctime
         {
-            get => _fUtctime;
-            set => SetProperty(ref _fUtctime, value);
+            get => _sUtctime;
+            set => SetProperty(ref _sUtctime, value);
         }
         public Single FlowRateV
         {
@@ -2733,8 +2733,8 @@ namespace selvovel
   
         public UInt16 PowerBT
         {
-            get => _bPowerBT;
-            set => SetProperty(ref _bPowerBT, value);
+            get => _uPowerBT;
+            set => SetProperty(ref _uPowerBT, value);
         }
 
         
@@ -2789,14 +2789,14 @@ namespace selvovel
         
         public Single AmpRfLevel
         {
-            get => _uAmpRfLevel;
-            set => SetProperty(ref _uAmpRfLevel, value);
+            get => _fAmpRfLevel;
+            set => SetProperty(ref _fAmpRfLevel, value);
         }
 
         public Single AmpRfLevelW
         {
-            get => _uAmpRfLevelW;
-            set => SetProperty(ref _uAmpRfLevelW, value);
+            get => _fAmpRfLevelW;
+            set => SetProperty(ref _fAmpRfLevelW, value);
         }
         public bool EnAmpRfLevel
         {
@@ -2843,8 +2843,8 @@ namespace selvovel
         }
         public String AmpCpldModeStr
         {
-            get => _uAmpCpldModeStr;
-            set => SetProperty(ref _uAmpCpldModeStr, value);
+            get => _sAmpCpldModeStr;
+            set => SetProperty(ref _sAmpCpldModeStr, value);
         }
         public Single AmpPowerCardinal
         {
